@@ -1,15 +1,15 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-// Hits the T-rex as the player's attack would.
 var trex = Program.Scene();
 Engine.Frames(60);
+// The player's attacks.
 while (!trex.dead)
 {
     trex.hit();
     Engine.Frames(16);
 }
-System.Console.WriteLine($"T-rex {trex.transform.position}, player life {easy.me.life}, image {trex.img.color}, bar {trex.bar_de_vie.value}, finished {easy.me.finished}");
+System.Console.WriteLine($"T-rex {trex.transform.position}, player {easy.me.iam.transform.position} life {easy.me.life}, image {trex.img.color}, bar {trex.bar_de_vie.value}, finished {easy.me.finished}");
 
 partial class Program
 {
