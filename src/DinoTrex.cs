@@ -82,7 +82,7 @@ public class DinoTrex : MonoBehaviour
 
             // Aims just behind the player's nearest point on the track: a nearest TF of 0.50 gives
             // 0.49.
-            tf = (tf - 0.01f) % 1;
+            tf = (tf - 0.01f + 1) % 1;
             Vector3 pos = Target.Interpolate(tf)+ offset;
             d = Vector3.Distance(Player.transform.position, transform.position);
 
