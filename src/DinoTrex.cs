@@ -86,8 +86,8 @@ public class DinoTrex : MonoBehaviour
             Vector3 pos = Target.Interpolate(tf)+ offset;
             d = Vector3.Distance(Player.transform.position, transform.position);
 
-            int stateInfo = animator.GetCurrentAnimatorStateInfo(0).fullPathHash;
-            if (stateInfo == Animator.StringToHash("Base Layer.Run"))
+            int stateHash = animator.GetCurrentAnimatorStateInfo(0).fullPathHash;
+            if (stateHash == Animator.StringToHash("Base Layer.Run"))
             { action = false;
             }
             else { action = true; }
